@@ -967,6 +967,12 @@ namespace sniffing
             ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate(Ele.GetAttribute("href"));
         }
 
+        private void openLinkInNewTabToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Add_New_Tab();
+            ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate(Ele.GetAttribute("href"));
+        }
+
         private void copyLinkToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Clipboard.SetText(Ele.GetAttribute("href"));
