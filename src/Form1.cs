@@ -545,7 +545,7 @@ namespace sniffing
         {
             TabPage tp = new TabPage();
             tp.Text = "Dashboard";
-            tp.ImageIndex = 2;
+            tp.ImageIndex = -1;
             tp.Width = 100;
             tp.MouseClick += new MouseEventHandler(tabControl1_MouseClick);
 
@@ -556,8 +556,15 @@ namespace sniffing
             web.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(web_Navigating);
             web.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(web_DocumentCompleted);
             web.Navigated += new WebBrowserNavigatedEventHandler(web_Navigated);
+            web.StatusTextChanged += new EventHandler(web_StatusTextChanged);
+            web.ContextMenuStrip = CMenuMain;
+            web.IsWebBrowserContextMenuEnabled = false;
             
-            ((SHDocVw.WebBrowser)web.ActiveXInstance).NewWindow3 += new SHDocVw.DWebBrowserEvents2_NewWindow3EventHandler(axBrowser_NewWindow3);
+            try
+            {
+                ((SHDocVw.WebBrowser)web.ActiveXInstance).NewWindow3 += new SHDocVw.DWebBrowserEvents2_NewWindow3EventHandler(axBrowser_NewWindow3);
+            }
+            catch { }
             try
             {
                 // The browser rejects a scripting object that is not visible to COM. The tab is
@@ -629,7 +636,7 @@ namespace sniffing
             else
                 Current_Url_Title = Current_Url_Title+"   ";
 
-            _favicon = favicon(Current_Url, (Application.StartupPath + "\\images\\unknown.png").ToString());
+            _favicon = favicon(Current_Url, (Application.StartupPath + "/images/unknown.png").ToString());
            
         }
         private void bw_RunWorkerCompleted(object swnder, RunWorkerCompletedEventArgs e)
@@ -704,6 +711,10 @@ namespace sniffing
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono's Application.Exit raises FormClosing again without the re-entry guard that
+            // Windows has, so the closing that Exit itself causes goes no further.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
             Application.ExitThread();
             Application.Exit();
         }
@@ -894,6 +905,8 @@ namespace sniffing
                     tabControl1.TabPages[tabControl1.SelectedIndex].Controls[0].Dispose();
                     tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
                     tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
+                    // Mono leaves hidden the page that takes the removed one's place.
+                    tabControl1.SelectedTab.Visible = true;
                     Tab_Index--;
                 }
             }
@@ -1019,9 +1032,12 @@ namespace sniffing
                         tabTextArea = (RectangleF)this.tabControl1.GetTabRect(i);
                         {
                             RectangleF imageFrame = new RectangleF(tabTextArea.X + 3, tabTextArea.Y + 4, 16, 16);
-                            using (Bitmap imgTmp = new Bitmap(img.Images[tabControl1.TabPages[i].ImageIndex]))
+                            if (tabControl1.TabPages[i].ImageIndex != -1)
                             {
-                                e.Graphics.DrawImage(imgTmp, imageFrame);
+                                using (Bitmap imgTmp = new Bitmap(img.Images[tabControl1.TabPages[i].ImageIndex]))
+                                {
+                                    e.Graphics.DrawImage(imgTmp, imageFrame);
+                                }
                             }
                         }
                     }
@@ -1094,6 +1110,8 @@ namespace sniffing
                 tabControl1.TabPages[tabControl1.SelectedIndex].Controls[0].Dispose();
                 tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
                 tabControl1.SelectTab(tabControl1.TabPages.Count - 1);
+                // Mono leaves hidden the page that takes the removed one's place.
+                tabControl1.SelectedTab.Visible = true;
                 Tab_Index--;
             }
         }
@@ -1150,6 +1168,8 @@ namespace sniffing
                     tabControl1.TabPages[tabControl1.SelectedIndex].Controls[0].Dispose();
                     tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
                     tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
+                    // Mono leaves hidden the page that takes the removed one's place.
+                    tabControl1.SelectedTab.Visible = true;
                     Tab_Index--;
                 }
             }
