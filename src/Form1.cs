@@ -380,6 +380,9 @@ namespace sniffing
                         {
                             try
                             {
+                                // A probe still running reads these fields, so they stay its own.
+                                if (bw_DetectVideo.IsBusy)
+                                    continue;
                                 Matched_Video_Url = Video_Url_Unmached;
                                 Video_No = i;
                                 // RunWorkerAsync throws while a probe is still running. The
