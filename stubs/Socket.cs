@@ -95,13 +95,14 @@ namespace sniffing
         public IAsyncResult BeginReceive(byte[] buffer, int offset, int size, SocketFlags socketFlags, AsyncCallback callback, object state)
         {
             Receive receive = new Receive(state);
-            ThreadPool.QueueUserWorkItem(delegate
+            // A thread of its own, as a wait for traffic must not hold a thread-pool thread.
+            new Thread(delegate()
             {
                 receive.Length = Next(buffer, offset, size);
                 receive.Done.Set();
                 if (!closed && callback != null)
                     callback(receive);
-            });
+            }) { IsBackground = true }.Start();
             return receive;
         }
 
