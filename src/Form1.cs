@@ -909,7 +909,7 @@ namespace sniffing
                     tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
                     tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
                     // Mono leaves hidden the page that takes the removed one's place.
-                    tabControl1.SelectedTab.Visible = true;
+                    tabControl1.SelectedTab.Show();
                     Tab_Index--;
                 }
             }
@@ -1114,7 +1114,7 @@ namespace sniffing
                 tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
                 tabControl1.SelectTab(tabControl1.TabPages.Count - 1);
                 // Mono leaves hidden the page that takes the removed one's place.
-                tabControl1.SelectedTab.Visible = true;
+                tabControl1.SelectedTab.Show();
                 Tab_Index--;
             }
         }
@@ -1172,7 +1172,7 @@ namespace sniffing
                     tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
                     tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
                     // Mono leaves hidden the page that takes the removed one's place.
-                    tabControl1.SelectedTab.Visible = true;
+                    tabControl1.SelectedTab.Show();
                     Tab_Index--;
                 }
             }
