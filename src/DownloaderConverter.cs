@@ -314,8 +314,9 @@ namespace sniffing
                     // StandardOutput. StreamReader.ReadLine ends a line at a carriage return as
                     // well as at a line feed, so each progress refresh that ffmpeg rewrites in
                     // place with a carriage return arrives here as a line of its own. The loop
-                    // keeps going until the process has exited and the latest line read is empty
-                    // or null, so lines still buffered after the exit are still read and shown.
+                    // ends when the output ends (ReadLine gives null), or once the process has
+                    // exited and the latest line read is empty, so lines still buffered after the
+                    // exit are still read and shown.
                     do
                     {
                         // ffmpeg prints the input's Duration before any progress line. totaltime
@@ -350,7 +351,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     // Close releases the process handle. ffmpeg has already exited by the time the
                     // loop ends.
@@ -421,7 +422,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -481,7 +482,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -543,7 +544,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -602,7 +603,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -661,7 +662,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -722,7 +723,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -781,7 +782,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -812,7 +813,8 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -vcodec wmv1 -acodec adpcm_ima_wav" + " C:\\tempfile4freevideoconverter" + randomFileName + ".wmv".ToString());
+                    // The output gets a name of its own, since the input already has this format.
+                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -vcodec wmv1 -acodec adpcm_ima_wav" + " C:\\tempfile4freevideoconverter" + randomFileName + "_out.wmv".ToString());
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -840,15 +842,16 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
-                    string destination1 = "C:\\tempfile4freevideoconverter" + randomFileName + ".wmv";
+                    string destination1 = "C:\\tempfile4freevideoconverter" + randomFileName + "_out.wmv";
 
                     File.Copy(destination1, folder + "\\" + filename + "_" + randomFileName + ".wmv", true);
 
                     File.Delete("C:\\tempfile4freevideoconverter" + randomFileName + ".wmv");
+                    File.Delete("C:\\tempfile4freevideoconverter" + randomFileName + "_out.wmv");
 
                     ProgressReset();
                     StatusCompleted();
@@ -901,7 +904,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -960,7 +963,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1019,7 +1022,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1080,7 +1083,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1139,7 +1142,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1198,7 +1201,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1260,7 +1263,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1319,7 +1322,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1378,7 +1381,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1439,7 +1442,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1498,7 +1501,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1557,7 +1560,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1618,7 +1621,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1677,7 +1680,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
@@ -1736,7 +1739,7 @@ namespace sniffing
                         file(conversionData);
                         l = sr.ReadLine();
                     }
-                    while (!(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
+                    while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
 
                     p.Close();
 
