@@ -48,12 +48,12 @@ namespace Mono.WebKit
 
         public void Resize(int width, int height)
         {
-            // The first sizing comes after WebBrowser has hooked this engine's events. From then on
-            // the browser holds an empty about:blank document, as Internet Explorer's does.
+            // From the first sizing on, the browser holds an empty about:blank document, as
+            // Internet Explorer's does, and raises no event for it.
             if (loaded && document == null)
             {
                 document = new Document("about:blank", "");
-                Raise(LoadFinished, new LoadFinishedEventArgs(document.Url));
+                Ready();
             }
             control.Invalidate();
         }
@@ -148,13 +148,23 @@ namespace Mono.WebKit
         }
 
         /// <summary>
-        /// WebBrowser drops its document before every navigation call. Raising LoadFinished for the
-        /// page still shown gives it back when no new page is coming.
+        /// WebBrowser drops its document before every navigation call; this gives back the page
+        /// still shown when no new page is coming.
         /// </summary>
         private void Restore()
         {
             if (document != null)
-                Raise(LoadFinished, new LoadFinishedEventArgs(document.Url));
+                Ready();
+        }
+
+        /// <summary>
+        /// Mono's WebBrowser gives out its document only while its documentReady is set, which it
+        /// does itself only on LoadFinished. Internet Explorer's document can be read whenever
+        /// there is one: from the blank page on, and from Navigated on.
+        /// </summary>
+        private void Ready()
+        {
+            typeof(WebBrowserBase).GetField("documentReady", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, true);
         }
 
         /// <summary>
@@ -240,9 +250,7 @@ namespace Mono.WebKit
             control.Invalidate();
 
             Raise(ProgressChanged, new ProgressChangedEventArgs(html.Length, html.Length));
-            // Internet Explorer's document can be read from Navigated on; Mono's WebBrowser gives
-            // it out only once its documentReady is set, which LoadFinished does later.
-            typeof(WebBrowserBase).GetField("documentReady", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, true);
+            Ready();
             Raise(LoadCommited, new LoadCommitedEventArgs(url));
             Raise(StatusChanged, new StatusChangedEventArgs(error ?? "Done", 0));
             Raise(LoadFinished, new LoadFinishedEventArgs(url));
