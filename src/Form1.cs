@@ -204,13 +204,15 @@ namespace sniffing
 
                     // Capture runs as long as the Stop button is enabled. The inner loop polls
                     // every 1 ms so that disabling it is noticed even when no traffic arrives.
-                    while (btnStopGrabber.Enabled == true)
+                    // Mono disables the form, and so the button, while a modal dialog is open;
+                    // Windows leaves both enabled.
+                    while (btnStopGrabber.Enabled == true || !Enabled)
                     {
                         IAsyncResult ar = Socket.BeginReceive(PacketBuffer, 0, PacketBufferSize, SocketFlags.None, new AsyncCallback(this.CallReceive), this);
                         while (Socket.Available == 0)
                         {
                             Thread.Sleep(1);
-                            if (btnStopGrabber.Enabled == false)
+                            if (btnStopGrabber.Enabled == false && Enabled)
                                 break;
                         }
 

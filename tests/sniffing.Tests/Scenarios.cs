@@ -197,6 +197,9 @@ namespace sniffing.Tests
             On(form, () => Get<ToolStripComboBox>(form, "cmbIp").Text = "127.0.0.1");
             Click(form, "btnStartGrabber");
             Thread.Sleep(1000);
+            // A modal dialog, here About, leaves the capture running.
+            form.BeginInvoke((Action)(() => Get<ToolStripItem>(form, "aboutSoftwareToolStripMenuItem").PerformClick()));
+            CloseForm(WaitForForm<about>());
             using (WebClient client = new WebClient())
             {
                 client.DownloadData(small);
