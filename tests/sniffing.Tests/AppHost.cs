@@ -180,6 +180,10 @@ namespace sniffing.Tests
         private readonly HttpListener listener = new HttpListener();
         private readonly System.Collections.Generic.Dictionary<string, byte[]> files = new System.Collections.Generic.Dictionary<string, byte[]>();
         public readonly string Root;
+        /// <summary>
+        /// Files under "slow/" go out 64 KiB each 100 ms; this is set once one has gone out whole.
+        /// </summary>
+        public volatile string SlowTransfer;
 
         public WebServer()
         {
@@ -220,8 +224,15 @@ namespace sniffing.Tests
                     else
                     {
                         context.Response.ContentLength64 = content.Length;
-                        if (context.Request.HttpMethod != "HEAD")
-                            context.Response.OutputStream.Write(content, 0, content.Length);
+                        bool slow = context.Request.Url.AbsolutePath.StartsWith("/slow/");
+                        for (int sent = 0; context.Request.HttpMethod != "HEAD" && sent < content.Length; sent += 65536)
+                        {
+                            context.Response.OutputStream.Write(content, sent, Math.Min(65536, content.Length - sent));
+                            if (slow)
+                                Thread.Sleep(100);
+                        }
+                        if (slow && context.Request.HttpMethod != "HEAD")
+                            SlowTransfer = "complete";
                     }
                     context.Response.Close();
                 }

@@ -20,7 +20,7 @@ namespace sniffing.Tests
         public void Capture() { AppHost.Run("Capture"); }
 
         [Fact]
-        public void FormatRules() { AppHost.Run("FormatRules"); }
+        public void DownloadRules() { AppHost.Run("DownloadRules"); }
 
         [Fact]
         public void DownloadAndConvert() { AppHost.Run("DownloadAndConvert"); }

@@ -236,9 +236,10 @@ namespace sniffing.Tests
         }
 
         /// <summary>
-        /// The format each filter gives the download, as BeginDownload receives it.
+        /// The format each filter gives the download, as BeginDownload receives it, and the
+        /// messages that refuse a download.
         /// </summary>
-        public static void FormatRules()
+        public static void DownloadRules()
         {
             Form1 form = Start();
             string youtube = "c.youtube.com/videoplayback";
@@ -262,6 +263,18 @@ namespace sniffing.Tests
                 Assert.Equal(cases[i, 1] + " " + cases[i, 2], Get<string>(begin, "download_url") + " " + Get<string>(begin, "format"));
                 CloseForm(begin);
             }
+
+            // BeginDownload refuses an empty file name or folder and stays open.
+            Click(form, "btnDownloadConvert");
+            BeginDownload refusing = WaitForForm<BeginDownload>();
+            Button download = Get<Button>(refusing, "btnDownload");
+            refusing.BeginInvoke((Action)(() => download.PerformClick()));
+            Assert.Equal("Please enter a file name!", DismissMessageBox());
+            On(refusing, () => Get<TextBox>(refusing, "txtFileName").Text = "clip");
+            refusing.BeginInvoke((Action)(() => download.PerformClick()));
+            Assert.Equal("Please select a folder!", DismissMessageBox());
+            Assert.Empty(Application.OpenForms.OfType<DownloaderConverter>());
+            CloseForm(refusing);
 
             On(form, () => Get<ListView>(form, "_ListView").Items.Clear());
             form.BeginInvoke((Action)(() => Get<ToolStripButton>(form, "btnDownloadConvert").PerformClick()));
@@ -323,6 +336,15 @@ namespace sniffing.Tests
                 Assert.True(On(dialog, () => Get<Button>(dialog, "btnOpenFolder").Enabled));
                 CloseForm(dialog);
             }
+
+            // Closing the dialog during a download stops the transfer; the worker says why.
+            List(form, "flv", web.Put("slow/movie.flv", new byte[3 * 1024 * 1024]));
+            dialog = Download(form, "slow", folder, "No conversion");
+            WaitUntil("the download under way", () => On(dialog, () => Get<ProgressBar>(dialog, "progressBar1").Value) > 0);
+            CloseForm(dialog);
+            Assert.Contains("Exception", DismissMessageBox());
+            Thread.Sleep(6000);
+            Assert.Null(web.SlowTransfer);
         }
     }
 }
