@@ -716,10 +716,6 @@ namespace sniffing
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Mono's Application.Exit raises FormClosing again without the re-entry guard that
-            // Windows has, so the closing that Exit itself causes goes no further.
-            if (e.CloseReason == CloseReason.ApplicationExitCall)
-                return;
             Application.ExitThread();
             Application.Exit();
         }
@@ -759,6 +755,9 @@ namespace sniffing
 
         private void btnExit_Click(object sender, EventArgs e)
         {
+            // Mono's ExitThread disposes the form without its closing events, which Windows'
+            // Exit raises; Close raises them first, so FormClosed stops the capture.
+            Close();
             Application.ExitThread();
             Application.Exit();
         }

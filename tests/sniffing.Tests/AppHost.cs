@@ -89,7 +89,7 @@ namespace sniffing.Tests
         /// </summary>
         public static Form1 Start()
         {
-            Thread ui = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null));
+            ui = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
@@ -103,6 +103,11 @@ namespace sniffing.Tests
             }));
             return form;
         }
+
+        /// <summary>
+        /// The thread that runs Program's Main.
+        /// </summary>
+        public static Thread ui;
 
         public static T Get<T>(object owner, string field)
         {

@@ -86,6 +86,11 @@ namespace sniffing.Tests
             Assert.Equal(one, On(form, () => address.Text));
             Click(form, "btnForward");
             WaitFor(form, two, "Page two");
+
+            // Exit stops the capture and ends Program's Main.
+            Thread sniffer = Get<Thread>(form, "Sniffer");
+            form.BeginInvoke((Action)(() => Get<ToolStripButton>(form, "btnExit").PerformClick()));
+            WaitUntil("the end of the program", () => !ui.IsAlive && !sniffer.IsAlive);
         }
 
         public static void Tabs()
