@@ -5,7 +5,6 @@
 // text line each from the top of the control, and follows a left click on a link's line. Members
 // that nothing reaches throw NotSupportedException.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -168,14 +167,15 @@ namespace Mono.WebKit
         }
 
         /// <summary>
-        /// Addresses without a scheme are taken as http, as Internet Explorer takes them.
+        /// Addresses without a scheme are taken as http, as Internet Explorer takes them; one that
+        /// is no address at all, such as an empty one, gives the blank page.
         /// </summary>
         private static string Absolute(string url)
         {
             Uri uri;
             if (Uri.TryCreate(url, UriKind.Absolute, out uri) && Regex.IsMatch(uri.Scheme, "^(https?|about|file)$"))
                 return uri.ToString();
-            return new Uri("http://" + url).ToString();
+            return Uri.TryCreate("http://" + url, UriKind.Absolute, out uri) ? uri.ToString() : "about:blank";
         }
 
         private void Cancel()
