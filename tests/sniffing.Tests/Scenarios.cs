@@ -205,14 +205,16 @@ namespace sniffing.Tests
             // A modal dialog, here About, leaves the capture running.
             form.BeginInvoke((Action)(() => Get<ToolStripItem>(form, "aboutSoftwareToolStripMenuItem").PerformClick()));
             CloseForm(WaitForForm<about>());
-            using (WebClient client = new WebClient())
+            // One probe runs at a time and a link seen meanwhile is passed over, so each request
+            // waits for the probe of the one before.
+            BackgroundWorker probe = Get<BackgroundWorker>(form, "bw_DetectVideo");
+            foreach (string url in new[] { video, small, other })
             {
-                client.DownloadData(small);
-                client.DownloadData(other);
-                client.DownloadData(video);
+                using (WebClient client = new WebClient())
+                    client.DownloadData(url);
+                Thread.Sleep(1000);
+                WaitUntil("the probe", () => !probe.IsBusy);
             }
-            WaitUntil("a listed video", () => On(form, () => list.Items.Count) > 0);
-            Thread.Sleep(2000);
             Assert.Equal(new[] { new[] { "", "1", "flv", "2 MB", video } }, On(form, () => list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(t => t.Text).ToArray()).ToArray()));
 
             On(form, () =>
