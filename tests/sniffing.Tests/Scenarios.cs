@@ -66,11 +66,7 @@ namespace sniffing.Tests
             Form1 form = Start();
             ToolStripComboBox address = Get<ToolStripComboBox>(form, "txtAddress");
 
-            On(form, () =>
-            {
-                address.Text = one;
-                Get<ToolStripButton>(form, "btnGo").PerformClick();
-            });
+            Go(form, one);
             WaitFor(form, one, "Page one");
             Assert.Equal(one, On(form, () => address.Text));
 
