@@ -107,12 +107,13 @@ namespace Mono.WebKit
         public void Reload(ReloadOption option)
         {
             // Mono's Control repaints itself through Refresh() whenever its enabled state changes,
-            // as it does under every modal dialog, and WebBrowser turns Refresh() into a reload.
-            // Such a call only repaints.
+            // as it does under every modal dialog, and WebBrowser turns Refresh() into a reload
+            // after it has dropped its document. Such a call only repaints and gives it back.
             if (control.Enabled != enabled)
             {
                 enabled = control.Enabled;
                 control.Invalidate();
+                Restore();
                 return;
             }
             if (document != null)

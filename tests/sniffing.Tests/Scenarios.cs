@@ -102,6 +102,9 @@ namespace sniffing.Tests
                 Go(form, url[i]);
             }
 
+            // Mono refreshes the browser around a modal dialog, such as Shortcuts; the page stays.
+            form.BeginInvoke((Action)(() => Get<ToolStripItem>(form, "btnShortcuts").PerformClick()));
+            CloseForm(WaitForForm<Shortcuts>());
             Click(form, "duplicateTabToolStripMenuItem");
             WaitFor(form, url[3]);
             Assert.Equal(new[] { url[0], url[1], url[2], url[3], url[3] }, TabUrls(form));
