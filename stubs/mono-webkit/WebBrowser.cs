@@ -1,9 +1,9 @@
 // Stand-in for Internet Explorer's engine, which exists only on Windows. It is not a renderer.
 // Mono's System.Windows.Forms.WebBrowser loads the assembly "mono-webkit" when
 // MONO_BROWSER_ENGINE=webkit and drives it through Mono.WebBrowser.IWebBrowser. This engine fetches
-// a page with a real HTTP GET, keeps its title, links and images, draws the links and images one
-// text line each from the top of the control, and follows a left click on a link's line. Members
-// that nothing reaches throw NotSupportedException.
+// a page with a real HTTP GET, keeps the title, links and images of a text/html one, draws the
+// links and images one text line each from the top of the control, and follows a left click on a
+// link's line. Members that nothing reaches throw NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -208,10 +208,13 @@ namespace Mono.WebKit
                 string error = null;
                 try
                 {
+                    // Only an HTML page is read; any other response, such as a video, is an
+                    // empty page at its address.
                     using (WebResponse response = request.GetResponse())
-                    using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                     {
-                        html = reader.ReadToEnd();
+                        if (response.ContentType != null && response.ContentType.StartsWith("text/html", StringComparison.OrdinalIgnoreCase))
+                            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                                html = reader.ReadToEnd();
                     }
                 }
                 catch (System.Exception ex)

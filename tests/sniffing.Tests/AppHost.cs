@@ -178,7 +178,8 @@ namespace sniffing.Tests
     }
 
     /// <summary>
-    /// An HTTP server on 127.0.0.1 that serves what the scenario puts in it, HEAD included.
+    /// An HTTP server on 127.0.0.1 that serves what the scenario puts in it, HEAD included;
+    /// ".html" files as text/html.
     /// </summary>
     public class WebServer
     {
@@ -228,6 +229,8 @@ namespace sniffing.Tests
                         context.Response.StatusCode = 404;
                     else
                     {
+                        if (context.Request.Url.AbsolutePath.EndsWith(".html"))
+                            context.Response.ContentType = "text/html";
                         context.Response.ContentLength64 = content.Length;
                         bool slow = context.Request.Url.AbsolutePath.StartsWith("/slow/");
                         for (int sent = 0; context.Request.HttpMethod != "HEAD" && sent < content.Length; sent += 65536)
