@@ -181,7 +181,12 @@ namespace sniffing
            
                 Ip_Address = cmbIp.Text;
                 // Each press starts a new capture thread with the address chosen here, replacing
-                // the one picked at load.
+                // the one running, which ends and closes its socket first.
+                if (Sniffer != null)
+                {
+                    Sniffer.Abort();
+                    Sniffer.Join();
+                }
                 Sniffer = new Thread(new ThreadStart(this.RunReceiver));
                 Sniffer.Start();
             }

@@ -196,10 +196,11 @@ namespace sniffing.Tests
             ListView list = Get<ListView>(form, "_ListView");
 
             // Capture starts on the host name's address, which Mono takes from the network
-            // interface; the server is on 127.0.0.1.
-            Click(form, "btnStopGrabber");
+            // interface; the server is on 127.0.0.1. Start replaces that capture.
+            Thread atLoad = Get<Thread>(form, "Sniffer");
             On(form, () => Get<ToolStripComboBox>(form, "cmbIp").Text = "127.0.0.1");
             Click(form, "btnStartGrabber");
+            Assert.False(atLoad.IsAlive);
             Thread.Sleep(1000);
             // A modal dialog, here About, leaves the capture running.
             form.BeginInvoke((Action)(() => Get<ToolStripItem>(form, "aboutSoftwareToolStripMenuItem").PerformClick()));
