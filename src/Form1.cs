@@ -170,7 +170,7 @@ namespace sniffing
         //To make sinffer ready to run by selecting IP address from ip drop down list
         private void btnStartGrabber_Click(object sender, EventArgs e)
         {
-            // check turns on the host-name lookups in ExtractBuffer and parsing from CallReceive.
+            // check turns on the host-name lookups in ExtractBuffer.
             check = true;
             if (cmbIp.Text == "")
             {
@@ -261,18 +261,18 @@ namespace sniffing
             }
         }
         /// <summary>
-        /// Runs on a thread-pool thread when a receive completes.
+        /// Runs on a thread-pool thread when a receive completes. RunReceiver parses the packet
+        /// itself once EndReceive returns and before the next receive fills the buffer; parsing
+        /// here as well would race it.
         /// </summary>
         public virtual void CallReceive(IAsyncResult ar)
         {
-            if (check == true)
-                ExtractBuffer();
         }
         //Parse the captured packet and pick out the requested URL
         protected void ExtractBuffer()
         {
-            // PacketBuffer is one shared buffer that every receive writes into, so the packet is
-            // parsed from whatever it holds at this moment.
+            // PacketBuffer is one shared buffer that every receive writes into; RunReceiver calls
+            // this between one receive and the next.
             IPPacket packet = new IPPacket(ref PacketBuffer);
             
             string sourceIP = packet.SourceAddress.ToString();
