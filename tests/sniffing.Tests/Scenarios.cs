@@ -226,6 +226,15 @@ namespace sniffing.Tests
             Assert.True(On(form, () => Get<ToolStripButton>(form, "btnDownloadConvert").Enabled));
             Assert.Equal(video, On(form, () => Clipboard.GetText()));
 
+            // The probe of a slowly served link keeps that link while another is seen.
+            string slow = web.Put("slow/video.flv", new byte[2 * 1024 * 1024]);
+            new WebClient().DownloadDataAsync(new Uri(slow));
+            Thread.Sleep(500);
+            using (WebClient client = new WebClient())
+                client.DownloadData(video);
+            WaitUntil("the probe", () => !probe.IsBusy);
+            Assert.Equal(new[] { video, slow }, On(form, () => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).ToArray()));
+
             Click(form, "btnClear");
             Assert.Equal(0, On(form, () => list.Items.Count));
 
