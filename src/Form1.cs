@@ -619,9 +619,12 @@ namespace sniffing
         private void web_Navigating(object Sender, WebBrowserNavigatingEventArgs e)
         {
             // CurrentDocument is set in web_Navigated, so at this point it is still the document
-            // from before this navigation.
-            CurrentDocument.MouseMove += new HtmlElementEventHandler(CurrentDocument_MouseMove);
-            txtAddress.Text = ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Document.Url.ToString();
+            // from before this navigation, and none before the first. A browser's first
+            // navigation has no document either.
+            if (CurrentDocument != null)
+                CurrentDocument.MouseMove += new HtmlElementEventHandler(CurrentDocument_MouseMove);
+            if (((WebBrowser)tabControl1.SelectedTab.Controls[0]).Document != null)
+                txtAddress.Text = ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Document.Url.ToString();
         }
 
         private void web_DocumentCompleted(object Sender, WebBrowserDocumentCompletedEventArgs e)
@@ -630,9 +633,10 @@ namespace sniffing
             Current_Url = ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Document.Url.ToString();
             Current_Url_Title = ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Document.Title.ToString();
            
-            // RunWorkerAsync throws while bw is still busy, so only one favicon fetch runs at a
-            // time.
-            bw.RunWorkerAsync();
+            // Only one favicon fetch runs at a time; a page that completes while bw is still busy,
+            // such as a frame of the same page, leaves the tab as it is.
+            if (!bw.IsBusy)
+                bw.RunWorkerAsync();
         }
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
