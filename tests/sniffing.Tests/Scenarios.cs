@@ -343,12 +343,17 @@ namespace sniffing.Tests
             Assert.Equal(movie, File.ReadAllBytes(Path.Combine(folder, "plain.flv")));
             CloseForm(dialog);
 
-            foreach (string[] conversion in new[] { new[] { "MP3-player (audio only)", "mp3" }, new[] { "XVid MPEG-4 (AVI)", "avi" } })
+            // The download's format and the conversion; WMV to WMV needs an output of its own.
+            foreach (string[] conversion in new[] { new[] { "flv", "MP3-player (audio only)", "mp3" }, new[] { "flv", "XVid MPEG-4 (AVI)", "avi" }, new[] { "wmv", "Windows Media Video (V.7 WMV)", "wmv" } })
             {
-                dialog = Download(form, conversion[1], folder, conversion[0]);
-                WaitUntil(conversion[0], () => On(dialog, () => Get<Label>(dialog, "lblStatus").Text) == "Conversion completed...", 120);
+                byte[] source = conversion[0] == "flv" ? movie : Movie(conversion[0]);
+                List(form, conversion[0], web.Put(conversion[2] + "/movie." + conversion[0], source));
+                dialog = Download(form, conversion[2], folder, conversion[1]);
+                WaitUntil(conversion[1], () => On(dialog, () => Get<Label>(dialog, "lblStatus").Text) == "Conversion completed...", 120);
                 string key = Get<string>(dialog, "randomFileName");
-                Assert.True(new FileInfo(Path.Combine(folder, conversion[1] + "_" + key + "." + conversion[1])).Length > 0);
+                byte[] converted = File.ReadAllBytes(Path.Combine(folder, conversion[2] + "_" + key + "." + conversion[2]));
+                Assert.True(converted.Length > 0);
+                Assert.NotEqual(source, converted);
                 Assert.True(On(dialog, () => Get<Button>(dialog, "btnOpenFolder").Enabled));
                 CloseForm(dialog);
             }
