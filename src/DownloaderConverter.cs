@@ -78,14 +78,15 @@ namespace sniffing
 
         /// <summary>
         /// BackgroundWorker raises this on the thread that called RunWorkerAsync, which is the UI
-        /// thread, so the controls are touched directly. bw_DoWork catches its own exceptions, so
-        /// this handler also runs after a failed download. Here only the File.Exists check below
-        /// tells the two cases apart.
+        /// thread, so the controls are touched directly. bw_DoWork catches its own exceptions and
+        /// marks a failed download as cancelled, which ends here without a conversion.
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
+                if (e.Cancelled)
+                    return;
                 // The bar is reset here because the conversion reuses it for its own percentage.
                 lblStatus.Text = "Download completed...";
                 progressBar1.Value = 0;
@@ -225,6 +226,7 @@ namespace sniffing
             }
             catch (Exception r)
             {
+                e.Cancel = true;
                 MessageBox.Show(r.ToString());
             }
         }
