@@ -417,6 +417,7 @@ namespace sniffing
                 // A length above int.MaxValue makes Convert throw. Like any failed request, this
                 // leaves Video_Size at its previous value.
                 Video_Size = Convert.ToInt32(resp.ContentLength);
+                resp.Close();
                 // Integer division truncates to whole MiB. Example: 5,767,168 bytes gives 5 and
                 // 900,000 bytes gives 0. An unknown length (-1) also gives 0.
                 Video_Size = Video_Size / 1024 / 1024;
@@ -775,12 +776,12 @@ namespace sniffing
         #region Search
         private void btnYoutube_ButtonClick(object sender, EventArgs e)
         {
-            ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.youtube.com/results?search_query=" + txtSearch.Text + "&aq=f");
+            ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.youtube.com/results?search_query=" + Uri.EscapeDataString(txtSearch.Text) + "&aq=f");
         }
 
         private void btnGoogle_Click_1(object sender, EventArgs e)
         {
-            ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.google.com/search?q=" + txtSearch.Text);
+            ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.google.com/search?q=" + Uri.EscapeDataString(txtSearch.Text));
         }
 
         private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
@@ -788,7 +789,7 @@ namespace sniffing
             // Go to the address If the user pressed Enter.
             if (e.KeyChar == (char)Keys.Return)
             {
-                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.youtube.com/results?search_query=" + txtSearch.Text + "&aq=f");
+                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.youtube.com/results?search_query=" + Uri.EscapeDataString(txtSearch.Text) + "&aq=f");
                 e.Handled = true;
             }
         }
@@ -797,12 +798,12 @@ namespace sniffing
         {
             if (e.KeyCode == Keys.S && e.Modifiers == Keys.Control)
             {
-                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.youtube.com/results?search_query=" + txtSearch.Text + "&aq=f");
+                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.youtube.com/results?search_query=" + Uri.EscapeDataString(txtSearch.Text) + "&aq=f");
                 e.SuppressKeyPress = true;
             }
             if (e.KeyCode == Keys.D && e.Modifiers == Keys.Control)
             {
-                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.google.com/search?q=" + txtSearch.Text);
+                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.google.com/search?q=" + Uri.EscapeDataString(txtSearch.Text));
                 e.SuppressKeyPress = true;
             }
         }
@@ -825,13 +826,13 @@ namespace sniffing
             }
             if (e.KeyCode == Keys.S && e.Modifiers == Keys.Control)
             {
-                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.youtube.com/results?search_query=" + txtAddress.Text + "&aq=f");
+                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.youtube.com/results?search_query=" + Uri.EscapeDataString(txtAddress.Text) + "&aq=f");
                 e.SuppressKeyPress = true;
                 
             }
             if (e.KeyCode == Keys.D && e.Modifiers == Keys.Control)
             {
-                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.google.com/search?q=" + txtAddress.Text);
+                ((WebBrowser)tabControl1.SelectedTab.Controls[0]).Navigate("http://www.google.com/search?q=" + Uri.EscapeDataString(txtAddress.Text));
                 e.SuppressKeyPress = true;
             }
         }
@@ -1026,6 +1027,7 @@ namespace sniffing
                     tabTextArea = (RectangleF)this.tabControl1.GetTabRect(i);
                     LinearGradientBrush br = new LinearGradientBrush(tabTextArea, Color.White, SystemColors.Control, LinearGradientMode.Vertical);
                     e.Graphics.FillRectangle(br, tabTextArea);
+                    br.Dispose();
                     using (Bitmap imgTmp = new Bitmap(Application.StartupPath + "/images/exit_inactive.png"))
                     {
                         e.Graphics.DrawImage(imgTmp, tabTextArea.X + tabTextArea.Width - 16, 3, 13, 13);
@@ -1041,7 +1043,9 @@ namespace sniffing
                             // at X + 3.
                             RectangleF tabTextArea1 = new RectangleF(tabTextArea.X+20,tabTextArea.Y+3,tabTextArea.Width,tabTextArea.Height);
                             e.Graphics.DrawString(tabHeader, font, br1, tabTextArea1, sf);
+                            font.Dispose();
                         }
+                        sf.Dispose();
                         tabTextArea = (RectangleF)this.tabControl1.GetTabRect(i);
                         {
                             RectangleF imageFrame = new RectangleF(tabTextArea.X + 3, tabTextArea.Y + 4, 16, 16);
@@ -1075,7 +1079,9 @@ namespace sniffing
                             Font font = new Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular);
                             RectangleF tabTextArea1 = new RectangleF(tabTextArea.X+20,tabTextArea.Y+3,tabTextArea.Width,tabTextArea.Height);
                             e.Graphics.DrawString(tabHeader, font, br1, tabTextArea1, sf);
+                            font.Dispose();
                         }
+                        sf.Dispose();
                         tabTextArea = (RectangleF)this.tabControl1.GetTabRect(i);
                         {
                             RectangleF imageFrame = new RectangleF(tabTextArea.X + 3, tabTextArea.Y + 4, 16, 16);
