@@ -34,14 +34,14 @@ namespace sniffing
         private Socket Socket;
         private Thread Sniffer;
 
-        bool check = true;
+        bool Resolve_Names = true;
         string Captured_Data = "";
         string Video_Url = "";
         
         string Ip_Address;
         string[] Filters_Array;
         int Video_Size;
-        int Video_No;
+        int Filter_No;
 
         /// <summary>
         /// bw fetches tab favicons and bw_DetectVideo sends the size probe. Each runs one job at a
@@ -57,8 +57,8 @@ namespace sniffing
         List<String> Restore_Tab_List = new List<string>();
 
         /// <summary>
-        /// Matched_Video_Url, Video_No and Video_Size pass data from settext_1 to the probe worker
-        /// and its completion handler.
+        /// Matched_Video_Url, Filter_No and Video_Size pass data from Match_Filters to the probe
+        /// worker and its completion handler.
         /// </summary>
         String Matched_Video_Url;
 
@@ -72,7 +72,7 @@ namespace sniffing
         /// Index of the last image added to img. -1 means none yet.
         /// </summary>
         int ImageList_ImageNo = -1;
-        int Tab_Index = 0;
+        int Tab_Count = 0;
         
 
         public Form1()
@@ -170,8 +170,8 @@ namespace sniffing
         //To make sinffer ready to run by selecting IP address from ip drop down list
         private void btnStartGrabber_Click(object sender, EventArgs e)
         {
-            // check turns on the host-name lookups in ExtractBuffer.
-            check = true;
+            // Resolve_Names turns on the host-name lookups in ExtractBuffer.
+            Resolve_Names = true;
             if (cmbIp.Text == "")
             {
                 MessageBox.Show("Please select IP!");
@@ -278,7 +278,7 @@ namespace sniffing
             string sourceIP = packet.SourceAddress.ToString();
             string destIP = packet.DestinationAddress.ToString();
 
-            if (check == true)
+            if (Resolve_Names == true)
             {
                 // A lookup blocks the capture thread. After a failed lookup the cache keeps the
                 // empty placeholder, so that address is never looked up again.
@@ -351,7 +351,7 @@ namespace sniffing
                         int len2 = Convert.ToInt32(lookfor2);
                         Url2 = Url2.Remove(len2, Convert.ToInt32(Url2.Length) - len2);
                         Video_Url = "http://" + Url2 + "/" + Url1 + "";
-                        settext_1(Video_Url);
+                        Match_Filters(Video_Url);
                     }
                     catch { }
 
@@ -364,13 +364,13 @@ namespace sniffing
             }
         }
 
-        private void settext_1(string Video_Url_Unmached)
+        private void Match_Filters(string Video_Url_Unmached)
         {
             try
             {
                 if (this._ListView.InvokeRequired)
                 {
-                    SetTextListBox1 d = new SetTextListBox1(settext_1);
+                    SetTextListBox1 d = new SetTextListBox1(Match_Filters);
                     // Invoke is synchronous: the capture thread waits until the UI thread has run
                     // the filter check. The probe worker is then always started from the UI
                     // thread, so its completion handler can touch _ListView.
@@ -391,7 +391,7 @@ namespace sniffing
                                 if (bw_DetectVideo.IsBusy)
                                     continue;
                                 Matched_Video_Url = Video_Url_Unmached;
-                                Video_No = i;
+                                Filter_No = i;
                                 // RunWorkerAsync throws while a probe is still running. The
                                 // exception is swallowed, so no probe starts for this URL. With
                                 // several matching filters, only the first one that finds the
@@ -438,14 +438,14 @@ namespace sniffing
                 // SubItems[4] (URL) are read by the click, double-click and download handlers.
                 string[] s2 = new string[] {  "",
                                               c.ToString(),
-                                              Filters_Array[Video_No].ToString(),
+                                              Filters_Array[Filter_No].ToString(),
                                               Video_Size.ToString() + " MB",
                                               Matched_Video_Url };
                 listViewItem1 = new ListViewItem(s2);
 
                 // The filter's position in filter.txt doubles as the icon index in imageList1,
                 // which is the ListView's SmallImageList.
-                listViewItem1.ImageIndex = Video_No;
+                listViewItem1.ImageIndex = Filter_No;
                 _ListView.Items.Add(listViewItem1);
                 // Reset so the next probe that fails or returns no length is not listed with this
                 // size.
@@ -591,9 +591,8 @@ namespace sniffing
             // Add_New_Tab therefore load into the new tab.
             tabControl1.SelectTab(tabControl1.TabCount - 1);
             
-            // Tab_Index is kept equal to the number of tabs. Every add and close adjusts it, and
-            // the bulk-close loops use it as their bound.
-            Tab_Index++;
+            // Every add and close adjusts Tab_Count, and the bulk-close loops use it as their bound.
+            Tab_Count++;
         }
         #region WebEvents
         private void web_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
@@ -654,7 +653,7 @@ namespace sniffing
             _favicon = favicon(Current_Url, (Application.StartupPath + "/images/unknown.png").ToString());
            
         }
-        private void bw_RunWorkerCompleted(object swnder, RunWorkerCompletedEventArgs e)
+        private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Images are only appended, never removed. ImageList_ImageNo + 1 is the index of the
             // image just added, because the counter starts at -1 and rises once per add.
@@ -889,7 +888,7 @@ namespace sniffing
 
             // Removes the last tab once for each index after the current one. Example: 5 tabs with
             // tab 1 selected gives j = 2, 3, 4, so three removals leave tabs 0 and 1.
-            for (int j = 0, count = Tab_Index; j < count; j++)
+            for (int j = 0, count = Tab_Count; j < count; j++)
             {
                 if (j > CurrentIndex)
                 {
@@ -898,7 +897,7 @@ namespace sniffing
                     tabControl1.TabPages[tabControl1.SelectedIndex].Controls[0].Dispose();
                     tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
                     tabControl1.SelectTab(tabControl1.TabPages.Count - 1);
-                    Tab_Index--;
+                    Tab_Count--;
                 }
             }
         }
@@ -907,7 +906,7 @@ namespace sniffing
         {
             int CurrentIndex = tabControl1.SelectedIndex;
 
-            for (int j = 0, count = Tab_Index; j < count; j++)
+            for (int j = 0, count = Tab_Count; j < count; j++)
             {
                 if (j < CurrentIndex)
                 {
@@ -921,7 +920,7 @@ namespace sniffing
                     tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
                     // Mono leaves hidden the page that takes the removed one's place.
                     tabControl1.SelectedTab.Show();
-                    Tab_Index--;
+                    Tab_Count--;
                 }
             }
             
@@ -1131,7 +1130,7 @@ namespace sniffing
                 tabControl1.SelectTab(tabControl1.TabPages.Count - 1);
                 // Mono leaves hidden the page that takes the removed one's place.
                 tabControl1.SelectedTab.Show();
-                Tab_Index--;
+                Tab_Count--;
             }
         }
 
@@ -1161,7 +1160,7 @@ namespace sniffing
         private void closeAllOtherTabsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int CurrentIndex = tabControl1.SelectedIndex;
-            int count = Tab_Index;
+            int count = Tab_Count;
             for (int j = 0; j < count; j++)
             {
                 if (j > CurrentIndex)
@@ -1171,13 +1170,13 @@ namespace sniffing
                     tabControl1.TabPages[tabControl1.SelectedIndex].Controls[0].Dispose();
                     tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
                     tabControl1.SelectTab(tabControl1.TabPages.Count - 1);
-                    Tab_Index--;
+                    Tab_Count--;
                 }
             }
             // After the right-hand tabs are closed, the last tab is selected, which is the tab
             // that stays. The second loop then clears everything before it.
             CurrentIndex = tabControl1.SelectedIndex;
-            count = Tab_Index;
+            count = Tab_Count;
             for (int j = 0; j < count; j++)
             {
                 if (j < CurrentIndex)
@@ -1189,7 +1188,7 @@ namespace sniffing
                     tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
                     // Mono leaves hidden the page that takes the removed one's place.
                     tabControl1.SelectedTab.Show();
-                    Tab_Index--;
+                    Tab_Count--;
                 }
             }
         }
