@@ -204,8 +204,8 @@ namespace sniffing
                     // The raw socket is bound to the single local IPv4 address chosen in cmbIp,
                     // with port 0, and sees that interface's traffic.
                     Socket.Bind(new IPEndPoint(IPAddress.Parse(Ip_Address), 0));
-                    Socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AcceptConnection, 1);
-                    Socket.IOControl(unchecked((int)0x98000001), new byte[] { 1, 0, 0, 0 }, new byte[] { 0, 0, 0, 0 });
+                    Socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.HeaderIncluded, 1);
+                    Socket.IOControl(IOControlCode.ReceiveAll, new byte[] { 1, 0, 0, 0 }, new byte[] { 0, 0, 0, 0 });
 
                     // Capture runs as long as the Stop button is enabled. The inner loop polls
                     // every 1 ms so that disabling it is noticed even when no traffic arrives.
@@ -334,23 +334,17 @@ namespace sniffing
                     // packet is skipped silently. Only the first request in a payload is read.
                     try
                     {
-                        string Url1 = Captured_Data;
-                        Url1 = Regex.Split(Url1, "GET /")[1];
-                        string lookfor1 = Url1;
+                        string Url1 = Regex.Split(Captured_Data, "GET /")[1];
                         // The search starts at index 1, so a " HTTP" right at the start (a request
                         // for "/") is not found there. A -1 or a later match makes Remove throw or
                         // cut wrongly, and the catch below drops the packet.
-                        lookfor1 = System.Convert.ToString(lookfor1.IndexOf(" HTTP", 1));
-                        int len1 = Convert.ToInt32(lookfor1);
-                        Url1 = Url1.Remove(len1, Convert.ToInt32(Url1.Length) - len1);
+                        int len1 = Url1.IndexOf(" HTTP", 1);
+                        Url1 = Url1.Remove(len1, Url1.Length - len1);
 
-                        string Url2 = Captured_Data;
-                        Url2 = Regex.Split(Url2, "Host: ")[1];
-                        string lookfor2 = Url2;
-                        lookfor2 = System.Convert.ToString(lookfor2.IndexOf("\r", 1));
-                        int len2 = Convert.ToInt32(lookfor2);
-                        Url2 = Url2.Remove(len2, Convert.ToInt32(Url2.Length) - len2);
-                        Video_Url = "http://" + Url2 + "/" + Url1 + "";
+                        string Url2 = Regex.Split(Captured_Data, "Host: ")[1];
+                        int len2 = Url2.IndexOf("\r", 1);
+                        Url2 = Url2.Remove(len2, Url2.Length - len2);
+                        Video_Url = "http://" + Url2 + "/" + Url1;
                         Match_Filters(Video_Url);
                     }
                     catch { }
@@ -438,7 +432,7 @@ namespace sniffing
                 // SubItems[4] (URL) are read by the click, double-click and download handlers.
                 string[] s2 = new string[] {  "",
                                               c.ToString(),
-                                              Filters_Array[Filter_No].ToString(),
+                                              Filters_Array[Filter_No],
                                               Video_Size.ToString() + " MB",
                                               Matched_Video_Url };
                 listViewItem1 = new ListViewItem(s2);
@@ -650,7 +644,7 @@ namespace sniffing
             else
                 Current_Url_Title = Current_Url_Title+"   ";
 
-            _favicon = favicon(Current_Url, (Application.StartupPath + "/images/unknown.png").ToString());
+            _favicon = favicon(Current_Url, Application.StartupPath + "/images/unknown.png");
            
         }
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -691,7 +685,7 @@ namespace sniffing
             {
                 // Any failure, whether network, HTTP status or data that is not an image, falls
                 // back to the local file.
-                return System.Drawing.Image.FromFile(@file);
+                return System.Drawing.Image.FromFile(file);
             }
 
         }
@@ -910,14 +904,13 @@ namespace sniffing
             {
                 if (j < CurrentIndex)
                 {
-                    // TabCount - TabCount is always 0, so each pass removes the first tab. The
-                    // number of passes equals the current index, which removes exactly the tabs to
-                    // its left.
-                    tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
+                    // Each pass removes the first tab. The number of passes equals the current
+                    // index, which removes exactly the tabs to its left.
+                    tabControl1.SelectTab(0);
                     Restore_Tab_List.Add(((WebBrowser)tabControl1.SelectedTab.Controls[0]).Document.Url.ToString());
                     tabControl1.TabPages[tabControl1.SelectedIndex].Controls[0].Dispose();
                     tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
-                    tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
+                    tabControl1.SelectTab(0);
                     // Mono leaves hidden the page that takes the removed one's place.
                     tabControl1.SelectedTab.Show();
                     Tab_Count--;
@@ -954,7 +947,7 @@ namespace sniffing
 
         private void CurrentDocument_MouseMove(object sender, HtmlElementEventArgs e)
         {
-            MousePoint = new Point(e.MousePosition.X, e.MousePosition.Y);
+            MousePoint = e.MousePosition;
         }
 
         private void web_Navigated(object sender, WebBrowserNavigatedEventArgs e)
@@ -1023,7 +1016,7 @@ namespace sniffing
             {
                 if (i != tabControl1.SelectedIndex)
                 {
-                    tabTextArea = (RectangleF)this.tabControl1.GetTabRect(i);
+                    tabTextArea = this.tabControl1.GetTabRect(i);
                     LinearGradientBrush br = new LinearGradientBrush(tabTextArea, Color.White, SystemColors.Control, LinearGradientMode.Vertical);
                     e.Graphics.FillRectangle(br, tabTextArea);
                     br.Dispose();
@@ -1045,7 +1038,7 @@ namespace sniffing
                             font.Dispose();
                         }
                         sf.Dispose();
-                        tabTextArea = (RectangleF)this.tabControl1.GetTabRect(i);
+                        tabTextArea = this.tabControl1.GetTabRect(i);
                         {
                             RectangleF imageFrame = new RectangleF(tabTextArea.X + 3, tabTextArea.Y + 4, 16, 16);
                             if (tabControl1.TabPages[i].ImageIndex != -1)
@@ -1061,7 +1054,7 @@ namespace sniffing
                 else
                 {
                     
-                    tabTextArea = (RectangleF)this.tabControl1.GetTabRect(i);
+                    tabTextArea = this.tabControl1.GetTabRect(i);
                     LinearGradientBrush br = new LinearGradientBrush(tabTextArea, Color.Green, SystemColors.Control, LinearGradientMode.Vertical);
                     e.Graphics.FillRectangle(br, tabTextArea);
                     using (Bitmap imgTmp = new Bitmap(Application.StartupPath + "/images/exit.png"))
@@ -1081,7 +1074,7 @@ namespace sniffing
                             font.Dispose();
                         }
                         sf.Dispose();
-                        tabTextArea = (RectangleF)this.tabControl1.GetTabRect(i);
+                        tabTextArea = this.tabControl1.GetTabRect(i);
                         {
                             RectangleF imageFrame = new RectangleF(tabTextArea.X + 3, tabTextArea.Y + 4, 16, 16);
                             // A tab whose favicon has not arrived yet still has ImageIndex -1 and
@@ -1104,7 +1097,7 @@ namespace sniffing
         {
             if (tabControl1.TabPages.Count > 1)
             {
-                RectangleF tabTextArea = (RectangleF)this.tabControl1.GetTabRect(tabControl1.SelectedIndex);
+                RectangleF tabTextArea = this.tabControl1.GetTabRect(tabControl1.SelectedIndex);
                 // The hit area must match where DrawItem paints the close icon: 16 px in from the
                 // right edge, y 3, 13x13. Change both together. Only the selected tab's icon is
                 // tested.
@@ -1181,11 +1174,11 @@ namespace sniffing
             {
                 if (j < CurrentIndex)
                 {
-                    tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
+                    tabControl1.SelectTab(0);
                     Restore_Tab_List.Add(((WebBrowser)tabControl1.SelectedTab.Controls[0]).Document.Url.ToString());
                     tabControl1.TabPages[tabControl1.SelectedIndex].Controls[0].Dispose();
                     tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
-                    tabControl1.SelectTab(tabControl1.TabCount - tabControl1.TabCount);
+                    tabControl1.SelectTab(0);
                     // Mono leaves hidden the page that takes the removed one's place.
                     tabControl1.SelectedTab.Show();
                     Tab_Count--;

@@ -71,7 +71,7 @@ namespace sniffing
         /// <summary>
         /// SIO_RCVALL is how this socket already behaves.
         /// </summary>
-        public int IOControl(int ioControlCode, byte[] optionInValue, byte[] optionOutValue)
+        public int IOControl(IOControlCode ioControlCode, byte[] optionInValue, byte[] optionOutValue)
         {
             return 0;
         }
