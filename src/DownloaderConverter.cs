@@ -13,10 +13,10 @@ namespace sniffing
     public partial class DownloaderConverter : Form
     {
         /// <summary>
-        /// flag must be true for a conversion to follow the download, whatever conversion is
-        /// chosen.
+        /// convertAfterDownload must be true for a conversion to follow the download, whatever
+        /// conversion is chosen.
         /// </summary>
-        private bool flag;
+        private bool convertAfterDownload;
         private string download_url;
         private string conversion;
         private string format;
@@ -40,17 +40,17 @@ namespace sniffing
         private Stream streamRemote;
 
         /// <summary>
-        /// _flag and _conversion together decide whether a conversion follows the download. _format
-        /// is the file extension without a dot. _folder is the target directory, and it may or may
-        /// not end with a backslash.
+        /// _convertAfterDownload and _conversion together decide whether a conversion follows the
+        /// download. _format is the file extension without a dot. _folder is the target directory,
+        /// and it may or may not end with a backslash.
         /// </summary>
-        public DownloaderConverter(bool _flag, string _download_url, string _conversion, string _format, string _filename, string _folder)
+        public DownloaderConverter(bool _convertAfterDownload, string _download_url, string _conversion, string _format, string _filename, string _folder)
         {
             InitializeComponent();
             // obj holds the helpers that pull the duration, time and size values out of ffmpeg's
             // output lines.
             obj = new MethodsClass();
-            flag = _flag;
+            convertAfterDownload = _convertAfterDownload;
             download_url = _download_url;
             conversion = _conversion;
             format = _format;
@@ -90,11 +90,11 @@ namespace sniffing
                 // The bar is reset here because the conversion reuses it for its own percentage.
                 lblStatus.Text = "Download completed...";
                 progressBar1.Value = 0;
-                // A conversion runs only when flag is true and a conversion other than "No
-                // conversion" was chosen. On this path the open buttons stay disabled until
-                // StatusCompleted enables them. On the other path the download is the final
+                // A conversion runs only when convertAfterDownload is true and a conversion other
+                // than "No conversion" was chosen. On this path the open buttons stay disabled
+                // until StatusCompleted enables them. On the other path the download is the final
                 // result, so the buttons are enabled at once.
-                if (conversion != "No conversion" && flag == true)
+                if (conversion != "No conversion" && convertAfterDownload == true)
                 {
                     // groupBox1 is disabled in the designer and holds the conversion labels. It is
                     // enabled only when a conversion is going to run.
@@ -181,13 +181,13 @@ namespace sniffing
                 long length = response.ContentLength;
                 long bytesProcessed = 0;
 
-                using (WebClient client11 = new WebClient())
+                using (WebClient client = new WebClient())
                 {
                     // The two streams are fields and not locals so that
                     // DownloaderConverter_FormClosing can close them. Closing them while a
                     // transfer is running makes Read or Write throw on the worker thread, and the
                     // catch below turns that into a message box.
-                    using (streamRemote = client11.OpenRead(new Uri(url)))
+                    using (streamRemote = client.OpenRead(new Uri(url)))
                     using (streamLocal = new FileStream(filename, FileMode.Create, FileAccess.Write, FileShare.None))
                     {
                         int bytesRead = 0;
@@ -306,10 +306,10 @@ namespace sniffing
                     p.StartInfo.CreateNoWindow = true;
                     // The -ab option sets the audio bit rate of the MP3 output. ffmpeg picks the
                     // output container from the .mp3 extension of the second path.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv".ToString() + " -ab 128kb C:\\tempfile4freevideoconverter" + randomFileName + ".mp3".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -ab 128kb C:\\tempfile4freevideoconverter" + randomFileName + ".mp3";
                     p.Start();
                     sr = p.StandardError;
-                    l = Convert.ToString(sr.ReadLine());
+                    l = sr.ReadLine();
 
                     // ffmpeg writes its banner, the Duration line and its running progress to
                     // standard error, which is why this loop reads StandardError and not
@@ -326,9 +326,9 @@ namespace sniffing
                         // measured against it.
                         if (l.Contains("Duration: "))
                         {
-                            string totalstringtimer1 = obj.ExtractDuration(Convert.ToString(l));
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            string totalstringtimer1 = obj.ExtractDuration(l);
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         // An ffmpeg progress line carries size= and time= together, so one line
                         // can update both the time label and the size label. These checks are
@@ -336,21 +336,21 @@ namespace sniffing
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
-                        // conversionData collects every line joined with no separator, and file()
-                        // replaces the whole text of RichTextBox1 each time. That box is created
-                        // with Visible set to false, so the log is kept but never shown. The field
-                        // lives on the form, so it would keep growing if more than one branch ever
-                        // ran.
+                        // conversionData collects every line joined with no separator, and
+                        // ConversionLog() replaces the whole text of RichTextBox1 each time. That
+                        // box is created with Visible set to false, so the log is kept but never
+                        // shown. The field lives on the form, so it would keep growing if more
+                        // than one branch ever ran.
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -396,7 +396,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p".ToString() + " -ab 128kb C:\\tempfile4freevideoconverter" + randomFileName + ".mp3".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -ab 128kb C:\\tempfile4freevideoconverter" + randomFileName + ".mp3";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -406,22 +406,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -456,7 +456,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv".ToString() + " -ab 128kb C:\\tempfile4freevideoconverter" + randomFileName + ".mp3".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -ab 128kb C:\\tempfile4freevideoconverter" + randomFileName + ".mp3";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -466,22 +466,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -518,7 +518,7 @@ namespace sniffing
                     p.StartInfo.CreateNoWindow = true;
                     // No codec options are given here, so ffmpeg uses its default codecs for the
                     // AVI container, which it takes from the .avi extension.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv".ToString() + " C:\\tempfile4freevideoconverter" + randomFileName + ".avi".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " C:\\tempfile4freevideoconverter" + randomFileName + ".avi";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -528,22 +528,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -577,7 +577,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p".ToString() + " C:\\tempfile4freevideoconverter" + randomFileName + ".avi".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " C:\\tempfile4freevideoconverter" + randomFileName + ".avi";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -587,22 +587,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -636,7 +636,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv".ToString() + " C:\\tempfile4freevideoconverter" + randomFileName + ".avi".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " C:\\tempfile4freevideoconverter" + randomFileName + ".avi";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -646,22 +646,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -697,7 +697,7 @@ namespace sniffing
                     p.StartInfo.CreateNoWindow = true;
                     // wmv1 is the WMV version 7 encoder named in the conversion label. The audio
                     // is encoded as IMA ADPCM.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -vcodec wmv1 -acodec adpcm_ima_wav" + " C:\\tempfile4freevideoconverter" + randomFileName + ".wmv".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -vcodec wmv1 -acodec adpcm_ima_wav" + " C:\\tempfile4freevideoconverter" + randomFileName + ".wmv";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -707,22 +707,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -756,7 +756,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -vcodec wmv1 -acodec adpcm_ima_wav" + " C:\\tempfile4freevideoconverter" + randomFileName + ".wmv".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -vcodec wmv1 -acodec adpcm_ima_wav" + " C:\\tempfile4freevideoconverter" + randomFileName + ".wmv";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -766,22 +766,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -816,7 +816,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
                     // The output gets a name of its own, since the input already has this format.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -vcodec wmv1 -acodec adpcm_ima_wav" + " C:\\tempfile4freevideoconverter" + randomFileName + "_out.wmv".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -vcodec wmv1 -acodec adpcm_ima_wav" + " C:\\tempfile4freevideoconverter" + randomFileName + "_out.wmv";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -826,22 +826,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -878,7 +878,7 @@ namespace sniffing
                     // qcif is ffmpeg's short name for 176x144. The video is H.263 at 10 frames per
                     // second and 180k. The audio is mono at 22,050 Hz and 64k, encoded with
                     // libfaac.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -s qcif -vcodec h263 -r 10 -b 180k -sameq -ab 64k -acodec libfaac -ac 1 -ar 22050" + " C:\\tempfile4freevideoconverter" + randomFileName + ".3gp".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -s qcif -vcodec h263 -r 10 -b 180k -sameq -ab 64k -acodec libfaac -ac 1 -ar 22050" + " C:\\tempfile4freevideoconverter" + randomFileName + ".3gp";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -888,22 +888,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -937,32 +937,32 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -s qcif -vcodec h263 -r 10 -b 180k -sameq -ab 64k -acodec libfaac -ac 1 -ar 22050" + " C:\\tempfile4freevideoconverter" + randomFileName + ".3gp".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -s qcif -vcodec h263 -r 10 -b 180k -sameq -ab 64k -acodec libfaac -ac 1 -ar 22050" + " C:\\tempfile4freevideoconverter" + randomFileName + ".3gp";
                     p.Start();
                     sr = p.StandardError;
-                    l = Convert.ToString(sr.ReadLine());
+                    l = sr.ReadLine();
 
                     do
                     {
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -996,7 +996,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -s qcif -vcodec h263 -r 10 -b 180k -sameq -ab 64k -acodec libfaac -ac 1 -ar 22050" + " C:\\tempfile4freevideoconverter" + randomFileName + ".3gp".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -s qcif -vcodec h263 -r 10 -b 180k -sameq -ab 64k -acodec libfaac -ac 1 -ar 22050" + " C:\\tempfile4freevideoconverter" + randomFileName + ".3gp";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1006,22 +1006,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1057,7 +1057,7 @@ namespace sniffing
                     p.StartInfo.CreateNoWindow = true;
                     // The audio is stereo at 48,000 Hz and 128k. The temporary output uses the
                     // .m4a extension, and the copy step below gives the final file an .mp4 name.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -ab 128k -ac 2 -ar 48000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".m4a".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -ab 128k -ac 2 -ar 48000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".m4a";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1067,22 +1067,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1116,7 +1116,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -ab 128k -ac 2 -ar 48000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".m4a".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -ab 128k -ac 2 -ar 48000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".m4a";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1126,22 +1126,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1175,7 +1175,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -ab 128k -ac 2 -ar 48000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".m4a".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -ab 128k -ac 2 -ar 48000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".m4a";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1185,22 +1185,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1237,7 +1237,7 @@ namespace sniffing
                     // The video is H.264 at 320x240 and 30000/1001 frames per second, which is
                     // about 29.97. It uses no B-frames, one reference frame and level 30. The
                     // audio is stereo at 48,000 Hz and 192k, encoded with libfaac.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -s 320x240 -r 30000/1001 -b 200k -bt 240k -vcodec libx264 -coder 0 -bf 0 -refs 1 -flags2 -wpred-dct8x8 -level 30 -maxrate 10M -bufsize 10M -acodec libfaac -ac 2 -ar 48000 -ab 192k" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -s 320x240 -r 30000/1001 -b 200k -bt 240k -vcodec libx264 -coder 0 -bf 0 -refs 1 -flags2 -wpred-dct8x8 -level 30 -maxrate 10M -bufsize 10M -acodec libfaac -ac 2 -ar 48000 -ab 192k" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1247,22 +1247,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1296,7 +1296,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -s 320x240 -r 30000/1001 -b 200k -bt 240k -vcodec libx264 -coder 0 -bf 0 -refs 1 -flags2 -wpred-dct8x8 -level 30 -maxrate 10M -bufsize 10M -acodec libfaac -ac 2 -ar 48000 -ab 192k" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -s 320x240 -r 30000/1001 -b 200k -bt 240k -vcodec libx264 -coder 0 -bf 0 -refs 1 -flags2 -wpred-dct8x8 -level 30 -maxrate 10M -bufsize 10M -acodec libfaac -ac 2 -ar 48000 -ab 192k" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1306,22 +1306,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1355,7 +1355,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -s 320x240 -r 30000/1001 -b 200k -bt 240k -vcodec libx264 -coder 0 -bf 0 -refs 1 -flags2 -wpred-dct8x8 -level 30 -maxrate 10M -bufsize 10M -acodec libfaac -ac 2 -ar 48000 -ab 192k" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -s 320x240 -r 30000/1001 -b 200k -bt 240k -vcodec libx264 -coder 0 -bf 0 -refs 1 -flags2 -wpred-dct8x8 -level 30 -maxrate 10M -bufsize 10M -acodec libfaac -ac 2 -ar 48000 -ab 192k" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1365,22 +1365,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1416,7 +1416,7 @@ namespace sniffing
                     p.StartInfo.CreateNoWindow = true;
                     // copy passes the audio stream through unchanged. The video bit rate is given
                     // in bits per second, so 320000 means 320 kbit/s.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -acodec copy -b 320000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -acodec copy -b 320000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1426,22 +1426,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1475,7 +1475,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -acodec copy -b 320000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -acodec copy -b 320000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1485,22 +1485,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1534,7 +1534,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -acodec copy -b 320000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -acodec copy -b 320000" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1544,22 +1544,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1595,7 +1595,7 @@ namespace sniffing
                     p.StartInfo.CreateNoWindow = true;
                     // The video bit rate is 256k and the frame size is 176x144. Everything else is
                     // left to ffmpeg's defaults for the .mp4 extension.
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -b 256k -s 176x144" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".flv" + " -b 256k -s 176x144" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1605,22 +1605,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1654,7 +1654,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -b 256k -s 176x144" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".m4p" + " -b 256k -s 176x144" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1664,22 +1664,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1713,7 +1713,7 @@ namespace sniffing
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.CreateNoWindow = true;
-                    p.StartInfo.Arguments = ("-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -b 256k -s 176x144" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4".ToString());
+                    p.StartInfo.Arguments = "-i C:\\tempfile4freevideoconverter" + randomFileName + ".wmv" + " -b 256k -s 176x144" + " C:\\tempfile4freevideoconverter" + randomFileName + ".mp4";
                     p.Start();
                     sr = p.StandardError;
                     l = sr.ReadLine();
@@ -1723,22 +1723,22 @@ namespace sniffing
                         if (l.Contains("Duration: "))
                         {
                             string totalstringtimer1 = obj.ExtractDuration(l);
-                            totaltime = Convert.ToDouble(obj.TotalStringToSeconds(Convert.ToString(totalstringtimer1)));
-                            TotalTile(Convert.ToString(totaltime));
+                            totaltime = obj.TotalStringToSeconds(totalstringtimer1);
+                            TotalTime(Convert.ToString(totaltime));
                         }
                         if (l.Contains("time="))
                         {
                             string currentTime = obj.ExtractTime(l);
-                            ProgressChange(Convert.ToDouble(currentTime), Convert.ToDouble(totaltime));
-                            Timer(currentTime.ToString());
+                            ProgressChange(Convert.ToDouble(currentTime), totaltime);
+                            Timer(currentTime);
                         }
                         if (l.Contains("size="))
                         {
                             string length = obj.ExtractSize(l);
-                            Sizer(length.ToString());
+                            Sizer(length);
                         }
                         conversionData = conversionData + l;
-                        file(conversionData);
+                        ConversionLog(conversionData);
                         l = sr.ReadLine();
                     }
                     while (l != null && !(p.HasExited && (String.Compare(l, "") == 0 || l == null)));
@@ -1787,27 +1787,27 @@ namespace sniffing
         /// This delegate matches ProgressChange's two arguments, the current time and the total
         /// time, so the call can be repeated on the UI thread.
         /// </summary>
-        public delegate void SetTextCallback3(double text, double b);
-        void ProgressChange(double text, double b)
+        public delegate void SetTextCallback3(double time, double totalTime);
+        void ProgressChange(double time, double totalTime)
         {
             // Invoke runs the call on the UI thread and waits for it to finish, so the converter
             // thread does not read the next ffmpeg line until the bar has been updated.
             if (progressBar1.InvokeRequired && lblProgress.InvokeRequired)
             {
                 SetTextCallback3 gm3 = new SetTextCallback3(ProgressChange);
-                this.Invoke(gm3, new object[] { text, b });
+                this.Invoke(gm3, new object[] { time, totalTime });
             }
             else
             {
-                // Worked example: text 30 and b 120 give 25, so the bar shows 25 and the label
-                // shows "25%". Convert.ToInt32 rounds to the nearest integer and rounds ties to
-                // even, so 12.5 shows as 12. The check keeps Value within the default Maximum of
-                // 100, since a larger value makes ProgressBar throw ArgumentOutOfRangeException.
+                // Worked example: time 30 and totalTime 120 give 25, so the bar shows 25 and the
+                // label shows "25%". Convert.ToInt32 rounds to the nearest integer and rounds ties
+                // to even, so 12.5 shows as 12. The check keeps Value within the default Maximum
+                // of 100, since a larger value makes ProgressBar throw ArgumentOutOfRangeException.
                 // Values above 100 are dropped, and the bar keeps its last value.
-                if (Convert.ToInt32((text / b) * 100) <= 100)
+                if (Convert.ToInt32((time / totalTime) * 100) <= 100)
                 {
-                    progressBar1.Value = Convert.ToInt32((text / b) * 100);
-                    lblProgress.Text = Convert.ToInt32((text / b) * 100).ToString() + "%";
+                    progressBar1.Value = Convert.ToInt32((time / totalTime) * 100);
+                    lblProgress.Text = Convert.ToInt32((time / totalTime) * 100).ToString() + "%";
                 }
             }
         }
@@ -1885,11 +1885,11 @@ namespace sniffing
         /// <summary>
         /// Shows the total duration, as parsed from the Duration line, in lblT_time.
         /// </summary>
-        void TotalTile(string text)
+        void TotalTime(string text)
         {
             if (lblT_time.InvokeRequired)
             {
-                SetTextCallback1 gm1 = new SetTextCallback1(TotalTile);
+                SetTextCallback1 gm1 = new SetTextCallback1(TotalTime);
                 this.Invoke(gm1, new object[] { text });
             }
             else { lblT_time.Text = text; }
@@ -1898,11 +1898,11 @@ namespace sniffing
         /// <summary>
         /// Replaces the whole text of the hidden RichTextBox1 with the log collected so far.
         /// </summary>
-        void file(string text)
+        void ConversionLog(string text)
         {
             if (RichTextBox1.InvokeRequired)
             {
-                SetTextCallback1 gm1 = new SetTextCallback1(file);
+                SetTextCallback1 gm1 = new SetTextCallback1(ConversionLog);
                 this.Invoke(gm1, new object[] { text });
             }
             else { RichTextBox1.Text = text; }
