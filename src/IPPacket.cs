@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Net.Sockets;
 
 namespace sniffing
 {
@@ -13,11 +14,11 @@ namespace sniffing
         public IPAddress SourceAddress;
         public IPAddress DestinationAddress;
         /// <summary>
-        /// Set only when the protocol field is 6.
+        /// Set only when the protocol field says TCP.
         /// </summary>
         public TCPPacket TCP;
         /// <summary>
-        /// Set only when the protocol field is 1.
+        /// Set only when the protocol field says ICMP.
         /// </summary>
         public ICMPPacket ICMP;
 
@@ -29,11 +30,11 @@ namespace sniffing
             SourceAddress = new IPAddress(new byte[] { buffer[12], buffer[13], buffer[14], buffer[15] });
             DestinationAddress = new IPAddress(new byte[] { buffer[16], buffer[17], buffer[18], buffer[19] });
 
-            if (buffer[9] == 6)
+            if (buffer[9] == (byte)ProtocolType.Tcp)
             {
                 TCP = new TCPPacket(buffer, headerLength, totalLength);
             }
-            else if (buffer[9] == 1)
+            else if (buffer[9] == (byte)ProtocolType.Icmp)
             {
                 ICMP = new ICMPPacket(buffer, headerLength, totalLength);
             }
